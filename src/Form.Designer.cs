@@ -54,6 +54,7 @@ namespace CreateLINK
             this.bt_Continue = new DevExpress.XtraEditors.SimpleButton();
             this.tb_ProjectName = new DevExpress.XtraEditors.TextEdit();
             this.dd_ChoosePublication = new DevExpress.XtraEditors.LookUpEdit();
+            this.pb_HelpIcon = new System.Windows.Forms.PictureBox();
             this.titlesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.pnl_MainPanel = new DevExpress.XtraEditors.PanelControl();
             this.pnl_ChoosePub = new DevExpress.XtraEditors.PanelControl();
@@ -90,6 +91,7 @@ namespace CreateLINK
             this.updateController1 = new Kjs.AppLife.Update.Controller.UpdateController(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.tb_ProjectName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dd_ChoosePublication.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_HelpIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.titlesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnl_MainPanel)).BeginInit();
             this.pnl_MainPanel.SuspendLayout();
@@ -180,6 +182,17 @@ namespace CreateLINK
             this.dd_ChoosePublication.TabIndex = 3;
             this.dd_ChoosePublication.EditValueChanged += new System.EventHandler(this.dd_ChoosePublication_EditValueChanged);
             // 
+            // pb_HelpIcon
+            // 
+            this.pb_HelpIcon.Image = global::CreateLINK.Properties.Resources.help;
+            this.pb_HelpIcon.Location = new System.Drawing.Point(257, 53);
+            this.pb_HelpIcon.Name = "pb_HelpIcon";
+            this.pb_HelpIcon.Size = new System.Drawing.Size(20, 20);
+            this.pb_HelpIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pb_HelpIcon.TabIndex = 10;
+            this.pb_HelpIcon.TabStop = false;
+            this.pb_HelpIcon.Click += new System.EventHandler(this.pb_HelpIcon_Click);
+            // 
             // titlesBindingSource
             // 
             this.titlesBindingSource.DataSource = typeof(CreateLINK.Titles);
@@ -203,6 +216,7 @@ namespace CreateLINK
             this.pnl_ChoosePub.Controls.Add(this.labelControl1);
             this.pnl_ChoosePub.Controls.Add(this.tb_ProjectName);
             this.pnl_ChoosePub.Controls.Add(this.dd_ChoosePublication);
+            this.pnl_ChoosePub.Controls.Add(this.pb_HelpIcon);
             this.pnl_ChoosePub.Controls.Add(this.labelControl3);
             this.pnl_ChoosePub.Location = new System.Drawing.Point(2, 2);
             this.pnl_ChoosePub.Name = "pnl_ChoosePub";
@@ -533,6 +547,7 @@ namespace CreateLINK
             this.Load += new System.EventHandler(this.CreateLINK_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tb_ProjectName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dd_ChoosePublication.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_HelpIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.titlesBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pnl_MainPanel)).EndInit();
             this.pnl_MainPanel.ResumeLayout(false);
@@ -568,6 +583,7 @@ namespace CreateLINK
         private DevExpress.XtraEditors.SimpleButton bt_Continue;
         private DevExpress.XtraEditors.TextEdit tb_ProjectName;
         private DevExpress.XtraEditors.LookUpEdit dd_ChoosePublication;
+        private System.Windows.Forms.PictureBox pb_HelpIcon;
         private DevExpress.XtraEditors.PanelControl pnl_MainPanel;
         private DevExpress.XtraEditors.PanelControl pnl_ChoosePub;
         private System.Windows.Forms.BindingSource titlesBindingSource;

@@ -9,10 +9,8 @@ using System.Diagnostics;
 using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Galvevik.Shared.General;
 using WindowsApplication1;
 
@@ -453,6 +451,10 @@ namespace CreateLINK
             // A match calls the same handler used for live insert events, so pens found at startup
             // and pens plugged in later go through one path.
             var deviceScan = new DeviceScan(Win32.GUID_DEVINTERFACE_USB_DEVICE);
+            b_PenConnected = false;
+            lb_PenStatus.Text = "Pen Not Connected";
+            pb_PenImage.Image = Properties.Resources.cross_pen;
+            _nConnectedPens = 0;
 
             foreach (string deviceKey in deviceScan.Keys)
             {
@@ -464,13 +466,6 @@ namespace CreateLINK
                     {
                         m_UsbWatcher_DeviceInserted(deviceKey);
                         break;
-                    }
-                    else
-                    {
-                        b_PenConnected = false;
-                        lb_PenStatus.Text = "Pen Not Connected";
-                        pb_PenImage.Image = Properties.Resources.cross_pen;
-                        _nConnectedPens = 0;
                     }
                 }
             }
@@ -566,7 +561,7 @@ namespace CreateLINK
         private void pb_HelpIcon_Click(object sender, EventArgs e)
         {
             ToolTip tt = new ToolTip();
-            string ttText = tt.GetToolTip(tb_ProjectName);
+            string ttText = tb_ProjectName.SuperTip.Items[1].Text;
             tt.Show(ttText, tb_ProjectName, tb_ProjectName.Width / 2, tb_ProjectName.Height / 2);
         }
 
