@@ -59,11 +59,11 @@ namespace DevExpress.Utils
 
         public string Caption { get { return lbCaption.Text; } set { lbCaption.Text = Text = value; } }
 
-        /// <summary>Paints at once, since the caller keeps the UI thread busy afterwards.</summary>
+        /// <summary>Shows and paints at once, since the caller keeps the UI thread busy afterwards.</summary>
         public new void Show()
         {
             base.Show();
-            Refresh();
+            Application.DoEvents();
         }
     }
 }
