@@ -302,13 +302,12 @@ namespace CreateLINK
                 CreateSetting(s_selectedDrive);
 
                 //Run Make AP4 - This will use the csv and setting to make a .ap4 file.
+                DateTime dtEarlierAp4 = File.GetLastWriteTimeUtc(savePath);
                 Ap4Maker();
 
-                //delay
-                Thread.Sleep(10000);
                 //check for the presense of the file
-                bool fileExists = File.Exists(savePath);
-                // Success is judged only by whether the .ap4 file exists at savePath.
+                bool fileExists = File.Exists(savePath) && File.GetLastWriteTimeUtc(savePath) != dtEarlierAp4;
+                // Success is judged only by whether this run wrote the .ap4 file at savePath.
                 if (fileExists == true)
                 {
                     dlg.Close();
@@ -328,7 +327,7 @@ namespace CreateLINK
         #region Methods
         /// <summary>
         /// Starts a hidden cmd.exe and types the MakeAp4.exe command into its standard input.
-        /// Closing that input afterwards lets cmd exit once the command ends.
+        /// Closing that input afterwards lets cmd exit once the command ends, and this waits for that.
         /// </summary>
         private bool Ap4Maker()
         {
@@ -350,6 +349,9 @@ namespace CreateLINK
 
             }
             process.StandardInput.Close();
+            process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            process.Dispose();
             return success;
 
         }
@@ -488,7 +490,7 @@ namespace CreateLINK
         void m_UsbWatcher_DeviceInserted(string sDeviceID)
         {
             //bounds checking
-            if (_nConnectedPens > Program.c_nMaxSimultaneousPenConnections)
+            if (_nConnectedPens >= Program.c_nMaxSimultaneousPenConnections)
             {
                 return;
             }

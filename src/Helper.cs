@@ -34,7 +34,7 @@ namespace CreateLINK
 
         /// <summary>
         /// Builds entries grouped under pages. The page number starts at IStartLabelNumber, and
-        /// labels restart at 1 on each page.
+        /// labels restart at 1 on each page. With no labels per page the list is empty.
         /// </summary>
         public BindingList<BookAp4Files> BookStructure(Titles sTitle)
         {
@@ -54,7 +54,7 @@ namespace CreateLINK
             int iRcStartNumber = iStartNumber;
             // The reference number advances only inside the inner loop, and a page is always
             // filled completely. So the last number can reach or pass ILastNumber.
-            for (int TopPageNumber = iRcStartNumber; TopPageNumber < iLastNumber; )
+            for (int TopPageNumber = iRcStartNumber; TopPageNumber < iLastNumber && iNumberOfUnitsPerPage > 0; )
             {
                 for (int LabelWithin = 1; LabelWithin <= iNumberOfUnitsPerPage; LabelWithin++)
                 {

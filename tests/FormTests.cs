@@ -68,6 +68,25 @@ namespace CreateLINK.Tests
             Get<SimpleButton>("bt_Continue").PerformClick();
         }
 
+        /// <summary>Clicks the button and returns the caption of the message box that it shows, closing it.</summary>
+        private string ClickAndReadMessage(string sButton)
+        {
+            string sMessage = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    System.Windows.Forms.Form box = Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null) return;
+                    sMessage = box.Text;
+                    box.Close();
+                };
+                timer.Start();
+                Get<SimpleButton>(sButton).PerformClick();
+            }
+            return sMessage;
+        }
+
         /// <summary>A device-change message as Windows sends it for a USB device interface.</summary>
         private void SendDeviceChange(int iEvent, string sDevicePath)
         {
@@ -156,7 +175,7 @@ namespace CreateLINK.Tests
         }
 
         [Fact]
-        public void StructureRules_EmptyWhenEndNotAboveStart_BookFillsItsLastPage()
+        public async System.Threading.Tasks.Task StructureRules_EmptyWhenEndNotAboveStart_BookFillsItsLastPage_EmptyWithNoLabelsPerPage()
         {
             Helper helper = new Helper();
             Assert.Empty(helper.StructureMaker(new Titles("T", "", "Label", 5, 5, 1, 1, "Label", "X")));
@@ -164,6 +183,9 @@ namespace CreateLINK.Tests
             Assert.Equal(24, book.Count);
             Assert.Equal("Page 2", book[23].SPageLabelandNumber);
             Assert.Equal(24, book[23].RcNumber);
+            var noLabels = System.Threading.Tasks.Task.Run(() => helper.BookStructure(new Titles("B", "", 1, 14, 1, 13, "Label", "Book", 0, "Page", 2, "Book")));
+            Assert.Same(noLabels, await System.Threading.Tasks.Task.WhenAny(noLabels, System.Threading.Tasks.Task.Delay(5000)));
+            Assert.Empty(await noLabels);
         }
 
         [Fact]
@@ -216,7 +238,7 @@ namespace CreateLINK.Tests
         }
 
         [Fact]
-        public void Transfer_WritesCsvAndSettingAndMakeAp4WritesTheAp4()
+        public void Transfer_WritesCsvAndSettingAndMakeAp4WritesTheAp4_AFailedRunIsAnError()
         {
             Open(c_sPen + " E");
             ChooseAndNext("Trip", "SET A", 0);
@@ -233,18 +255,17 @@ namespace CreateLINK.Tests
             Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             File.Delete(@"E:\Ap4\Trip.ap4");
 
-            Call("WriteToCSV", files);
-            Call("CreateSetting", Get<string>("s_selectedDrive"));
-            Call("Ap4Maker");
-
+            Assert.Equal("Success", ClickAndReadMessage("bt_ConvertFiles"));
             Assert.Equal(new[] { "page,Index,English", "1,31001," + sMp3One, "1,31003," + sMp3Three },
                 File.ReadAllLines(sAppFolder + "\\" + "AudioCSV.csv"));
             Assert.Contains(@"Ap4Path = E:\Ap4\Trip.ap4", File.ReadAllLines(sAppFolder + "\\" + "setting.ini"));
             string sAp4 = Get<string>("savePath");
             Assert.Equal(@"E:\Ap4\Trip.ap4", sAp4);
-            for (int i = 0; i < 300 && !File.Exists(sAp4); i++) System.Threading.Thread.Sleep(100);
-            System.Threading.Thread.Sleep(500);
             Assert.Equal(new byte[] { 0x19, 0x79, 0, 0, 3, 0, 0, 0, 1, 2, 3, 0x1B, 0x79, 0, 0, 2, 0, 0, 0, 4, 5 }, File.ReadAllBytes(sAp4));
+
+            // The .ap4 of the run before is still on the pen when this run fails.
+            File.Delete(sMp3Three);
+            Assert.Equal("Error", ClickAndReadMessage("bt_ConvertFiles"));
             File.Delete(sAp4);
         }
     }
