@@ -6,7 +6,7 @@ namespace CreateLINK
     static class Program
     {
         /// <summary>
-        /// m_UsbWatcher_DeviceInserted takes no more pens once the count of connected pens is above this.
+        /// m_UsbWatcher_DeviceInserted takes no more pens once the count of connected pens reaches this.
         /// </summary>
         public const int c_nMaxSimultaneousPenConnections = 1;
 
