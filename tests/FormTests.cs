@@ -249,7 +249,7 @@ namespace CreateLINK.Tests
             files[0].SLabelLocation = sMp3One;
             files[2].SLabelLocation = sMp3Three;
 
-            // As an installer would: MakeAp4.exe where Form1 calls it, cmd.exe on PATH.
+            // As an installer would: MakeAp4.exe where Form calls it, cmd.exe on PATH.
             string sAppFolder = Get<string>("sApplicationFolder");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MakeAp4.exe"), sAppFolder + "\\" + "MakeAp4.exe", true);
             Environment.SetEnvironmentVariable("PATH", AppDomain.CurrentDomain.BaseDirectory + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
