@@ -45,9 +45,9 @@ namespace CreateLINK
             int iStartNumber = sTitle.IStartNumber;   //RcNumber
             int iLastNumber = sTitle.ILastNumber;
 
-            string sPageLabel = sTitle.PageLabel1;
+            string sPageLabel = sTitle.SPageLabel;
             string sStartingWord = sTitle.SStartingWord;
-            int iNumberOfUnitsPerPage = sTitle.ILabelobEachPage;
+            int iNumberOfUnitsPerPage = sTitle.ILabelsOnEachPage;
             int iLabelNumber = sTitle.IStartLabelNumber;
            
 

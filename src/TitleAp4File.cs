@@ -11,7 +11,7 @@ namespace CreateLINK
 
         private string sLabelName;
         private string sLabelLocation;
-        private int sRCNumber;
+        private int iRcNumber;
 
         #endregion
 
@@ -19,11 +19,11 @@ namespace CreateLINK
         /// Helper.StructureMaker passes an empty location. The label and number are derived from
         /// the title's settings.
         /// </summary>
-        public TitleAp4File(string sLabelName, string sLabelLocation, int sRcNumber)
+        public TitleAp4File(string sLabelName, string sLabelLocation, int iRcNumber)
         {
             this.sLabelName = sLabelName;
             this.sLabelLocation = sLabelLocation;
-            sRCNumber = sRcNumber;
+            this.iRcNumber = iRcNumber;
         }
 
 
@@ -35,12 +35,12 @@ namespace CreateLINK
         {
             get
             {
-                return sRCNumber;
+                return iRcNumber;
             }
 
             set
             {
-                sRCNumber = value;
+                iRcNumber = value;
             }
         }
 

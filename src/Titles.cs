@@ -26,13 +26,13 @@ namespace CreateLINK
         /// A Book title, e.g. ("My Talking PhotoBook", "", 33801, 33848, 1, 47, "Label", "Book", 12, "Page", 2, "Book").
         /// </summary>
         public Titles(string sTitlesName, string sLanguage, int iStartNumber, int iLastNumber, int iStartLabelNumber,
-            int iLastLabelNumber, string sStartingWord, string sTitleType, int iLabelobEachPage, string sPageLabel,
+            int iLastLabelNumber, string sStartingWord, string sTitleType, int iLabelsOnEachPage, string sPageLabel,
             int iPagesPerSpread, string sPublicationType)
             : this(sTitlesName, sLanguage, sPublicationType, iStartNumber, iLastNumber, iStartLabelNumber,
                 iLastLabelNumber, sStartingWord, sTitleType)
         {
-            ILabelobEachPage = iLabelobEachPage;
-            PageLabel1 = sPageLabel;
+            ILabelsOnEachPage = iLabelsOnEachPage;
+            SPageLabel = sPageLabel;
         }
 
         #region props
@@ -44,8 +44,8 @@ namespace CreateLINK
         public int ILastNumber { get; private set; }
         public string SStartingWord { get; private set; }
         public int IStartLabelNumber { get; private set; }
-        public string PageLabel1 { get; private set; }
-        public int ILabelobEachPage { get; private set; }
+        public string SPageLabel { get; private set; }
+        public int ILabelsOnEachPage { get; private set; }
 
         #endregion
     }
