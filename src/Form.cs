@@ -39,7 +39,7 @@ namespace CreateLINK
         private bool b_PenConnected;
         private Regex _rgxPenId;
         private Helper _helper = new Helper();
-        private string ProjectName;
+        private string sAp4FileName;
         private string savePath;
         private BindingList<TitleAp4File> _TitleFile = new BindingList<TitleAp4File>();
         private BindingList<BookAp4Files> _BookFiles = new BindingList<BookAp4Files>();
@@ -130,8 +130,6 @@ namespace CreateLINK
             lb_ProjectName.Text = sProjectName;
             lb_Publication.Text = s_ChoosenTitleType;
             Size = new System.Drawing.Size(649, 544);
-            string sSelectedTitle = s_ChoosenTitle;
-            string sSelectedTypeTitle = s_ChoosenTitleType;
 
             // Both name and type must match. If several titles match, the last one wins. If none
             // matches, _SelectedTitle keeps its earlier value, or stays null on the first run.
@@ -139,7 +137,7 @@ namespace CreateLINK
             {
                 // For a title without types the radio group is empty, so s_ChoosenTitleType is
                 // empty. The match then depends on that title's STitleType also being empty.
-                if (t.STitlesName == sSelectedTitle && t.STitleType == sSelectedTypeTitle)
+                if (t.STitlesName == s_ChoosenTitle && t.STitleType == s_ChoosenTitleType)
                 {
                     _SelectedTitle = t;
                 }
@@ -211,8 +209,7 @@ namespace CreateLINK
                 s_ChoosenTitleType = String.Empty;
                 return;
             }
-            object SelectedTitle = radioGroup1.Properties.Items[radioGroup1.SelectedIndex].ToString();
-            s_ChoosenTitleType = SelectedTitle.ToString();
+            s_ChoosenTitleType = radioGroup1.Properties.Items[radioGroup1.SelectedIndex].ToString();
 
         }
         #endregion
@@ -415,14 +412,14 @@ namespace CreateLINK
         {
             bool success = false;
             string Folderlocation = sApplicationFolder + "\\" + "setting.ini";
-            ProjectName = sProjectName+ ".ap4";
-            savePath = Drive + @"Ap4" + @"\" + @ProjectName;
+            sAp4FileName = sProjectName+ ".ap4";
+            savePath = Drive + @"Ap4" + @"\" + sAp4FileName;
             using (StreamWriter sw = new StreamWriter(Folderlocation))
             {
                 sw.WriteLine("[PathSetting]");
                 sw.WriteLine("CsvPath =" + sCSVFile);
                 sw.WriteLine("RmtPath= Rc 1-3000.rmt");
-                sw.WriteLine("Ap4Path = " + Drive + @"Ap4" + @"\" + @ProjectName);
+                sw.WriteLine("Ap4Path = " + Drive + @"Ap4" + @"\" + sAp4FileName);
                 sw.WriteLine("[GlobalSetting]");
                 // These ranges are contiguous and do not overlap: 20493-55000, 55001-56000,
                 // 56001-57000, 57001-59000, 59001-64200.
