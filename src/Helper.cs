@@ -48,22 +48,20 @@ namespace CreateLINK
             string sPageLabel = sTitle.SPageLabel;
             string sStartingWord = sTitle.SStartingWord;
             int iNumberOfUnitsPerPage = sTitle.ILabelsOnEachPage;
-            int iLabelNumber = sTitle.IStartLabelNumber;
+            int iPageNumber = sTitle.IStartLabelNumber;
            
-
-            int iRcStartNumber = iStartNumber;
             // The reference number advances only inside the inner loop, and a page is always
             // filled completely. So the last number can reach or pass ILastNumber.
-            for (int TopPageNumber = iRcStartNumber; TopPageNumber < iLastNumber && iNumberOfUnitsPerPage > 0; )
+            for (int iRcNumber = iStartNumber; iRcNumber < iLastNumber && iNumberOfUnitsPerPage > 0; )
             {
                 for (int LabelWithin = 1; LabelWithin <= iNumberOfUnitsPerPage; LabelWithin++)
                 {
-                    string sPageandNumber = sPageLabel + " " + iLabelNumber;
+                    string sPageandNumber = sPageLabel + " " + iPageNumber;
                     string sLabelNameandNumber = sStartingWord + " " + LabelWithin;
-                    BookAp4Files sBookStructureFiles = new BookAp4Files(sPageandNumber, sLabelNameandNumber, "", TopPageNumber++);
+                    BookAp4Files sBookStructureFiles = new BookAp4Files(sPageandNumber, sLabelNameandNumber, "", iRcNumber++);
                     sBookAp4FilesStructureFiles.Add(sBookStructureFiles);
                 }
-                iLabelNumber++;
+                iPageNumber++;
             }
             return sBookAp4FilesStructureFiles;
         }
