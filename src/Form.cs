@@ -404,9 +404,9 @@ namespace CreateLINK
 
         /// <summary>
         /// Drive is expected to end in a backslash, as set in m_UsbWatcher_DeviceInserted. For
-        /// example "E:\" with project "Trip" gives savePath "E:\Ap4\Trip.ap4". savePath must stay
-        /// equal to the Ap4Path line so the check after conversion looks at the file MakeAp4.exe
-        /// was told to write.
+        /// example "E:\" with project "Trip" gives savePath "E:\Ap4\Trip.ap4". savePath is also the
+        /// Ap4Path line, so the check after conversion looks at the file MakeAp4.exe was told to
+        /// write.
         /// </summary>
         private bool CreateSetting(string Drive)
         {
@@ -419,7 +419,7 @@ namespace CreateLINK
                 sw.WriteLine("[PathSetting]");
                 sw.WriteLine("CsvPath =" + sCSVFile);
                 sw.WriteLine("RmtPath= Rc 1-3000.rmt");
-                sw.WriteLine("Ap4Path = " + Drive + @"Ap4" + @"\" + sAp4FileName);
+                sw.WriteLine("Ap4Path = " + savePath);
                 sw.WriteLine("[GlobalSetting]");
                 // These ranges are contiguous and do not overlap: 20493-55000, 55001-56000,
                 // 56001-57000, 57001-59000, 59001-64200.
